@@ -1,0 +1,8 @@
+using Microsoft.EntityFrameworkCore;
+
+namespace FenneVia.Data.FENSANEX1Models
+{
+    public partial class FENSANEXTest1Context : DbContext
+    {
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+
+namespace FenneVia.Data.FENSANEX1Models
+{
+    /// <summary>
+    /// Same layout as TblCippdPr, plus Beneficiary and SubGroupId. Here PensionerId is nullable, so
+    /// a row may have no pensioner.
+    /// </summary>
+    public class TblCspdPr
+    {
+        public long Id { get; set; }
+        public byte BankId { get; set; }
+        public string AccountNo { get; set; }
+        public double? Amount { get; set; }
+        public byte? StatusId { get; set; }
+        public byte? ProposedBankId { get; set; }
+        public string ProposedAccountNo { get; set; }
+        public double? ProposedAmount { get; set; }
+        public DateTime? DateInitiated { get; set; }
+        public DateTime? DateApproved { get; set; }
+        public byte? ActionId { get; set; }
+        public DateTime? DateReviewed { get; set; }
+        public byte? AdjustmentDirection { get; set; }
+        public double? Delta { get; set; }
+        public string Narrative { get; set; }
+        public string Beneficiary { get; set; }
+        public long? PensionerId { get; set; }
+        /// <summary>
+        /// A plain number with no navigation property, so it is not linked to a subgroup row.
+        /// </summary>
+        public short? SubGroupId { get; set; }
+
+        public virtual TblLkAdjustmentDirection AdjustmentDirectionNavigation { get; set; }
+    }
+}
