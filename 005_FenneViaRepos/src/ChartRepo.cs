@@ -1,7 +1,6 @@
 using FenneVia.Core;
 using FenneVia.Core.Models;
 using FenneVia.Core.Models.DTOs;
-using FenneVia.Core.Repos;
 using FenneVia.Data;
 using System;
 using System.Collections.Generic;
@@ -63,15 +62,15 @@ namespace FenneVia.Repos
 
         public async Task<List<LocationStateCount>> GetLocationStateCount()
         {
-            var res = await _context.LocationStateCountQuery.FromSql(@"select LocationState, count(*) as StateCount from [EventLogs] group by LocationState").ToListAsync();
+            var res = await _context.LocationStateCountQuery.FromSqlRaw(@"select LocationState, count(*) as StateCount from [EventLogs] group by LocationState").ToListAsync();
             return res;
         }
         public async Task<List<LocationStateHitsTable>> GetLocationStateHitsTableData(string state)
         {
 			//check events table
-            var eventResult = await _context.LocationStateHitsTableQuery.FromSql(@"select LocationCity, MAX(LocationState) AS LocationState, count(*) as TotalHits, count(case when IsSuccess = 1 then 1 end) as SuccessHits, (count(*) - count(case when IsSuccess = 1 then 1 end)) as FailedHits, count(IsSuccess) - (count(IsSuccess) + 1) as AverageTime from[EventLogs] where LocationState = {0} group by LocationCity",state).ToListAsync();
+            var eventResult = await _context.LocationStateHitsTableQuery.FromSqlRaw(@"select LocationCity, MAX(LocationState) AS LocationState, count(*) as TotalHits, count(case when IsSuccess = 1 then 1 end) as SuccessHits, (count(*) - count(case when IsSuccess = 1 then 1 end)) as FailedHits, count(IsSuccess) - (count(IsSuccess) + 1) as AverageTime from[EventLogs] where LocationState = {0} group by LocationCity",state).ToListAsync();
 			//check log table for backup time
-            var vLogResult = await _context.LocationStateHitsTableTimeQuery.FromSql(@"select City, Max([State]) AS [State], avg(Duration) as AverageTime from [VPensionerVerificationLogs] group by City").ToListAsync();
+            var vLogResult = await _context.LocationStateHitsTableTimeQuery.FromSqlRaw(@"select City, Max([State]) AS [State], avg(Duration) as AverageTime from [VPensionerVerificationLogs] group by City").ToListAsync();
 
             if (eventResult != null)
             {

@@ -1,7 +1,6 @@
 using FenneVia.Core;
 using FenneVia.Core.Models;
 using FenneVia.Core.Models.DTOs;
-using FenneVia.Core.Repos;
 using FenneVia.Data;
 using System.Collections.Generic;
 using System.Linq;

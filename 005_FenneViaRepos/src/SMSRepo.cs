@@ -33,19 +33,19 @@ namespace FenneVia.Repos
             string smsFrom = this.configuration["HollaTagsFrom"];
             string smsBaseUrl = this.configuration["SMSBaseUrl"];
             string body = "";
-            if (verificationState == VerificationState.Success)
+            if (verificationState == VerificationState.SUCCESSFUL)
             {
                 body = this.GetSuccessSMSBody(verificationNumber);
             }
-            else if (verificationState == VerificationState.FingerprintMismatch)
+            else if (verificationState == VerificationState.MISMATCH)
             {
                 body = this.GetMismatchSMSBody();
             }
-            else if (verificationState == VerificationState.NotCaptured)
+            else if (verificationState == VerificationState.NOT_CAPTURED)
             {
                 body = this.GetNotCapturedSMSBody();
             }
-            else if (verificationState == VerificationState.Error)
+            else if (verificationState == VerificationState.ERROR)
             {
                 body = this.GetErrorSMSBody();
             }

@@ -1,0 +1,7 @@
+namespace FenneVia.Data.FENSANEX1Models
+{
+    public class CommandLog
+    {
+        public int Id { get; set; }
+    }
+}

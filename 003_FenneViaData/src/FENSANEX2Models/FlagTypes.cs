@@ -1,0 +1,6 @@
+namespace FenneVia.Data.FENSANEX2Models
+{
+    public partial class FlagTypes
+    {
+    }
+}
