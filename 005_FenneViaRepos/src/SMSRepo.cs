@@ -35,7 +35,7 @@ namespace FenneVia.Repos
             string body = "";
             if (verificationState == VerificationState.SUCCESSFUL)
             {
-                body = this.GetSuccessSMSBody(verificationNumber);
+                body = GetSuccessSMSBody(verificationNumber);
             }
             else if (verificationState == VerificationState.MISMATCH)
             {
@@ -68,7 +68,7 @@ namespace FenneVia.Repos
             }
         }
 
-        private string GetSuccessSMSBody(string verificationNumber)
+        public static string GetSuccessSMSBody(string verificationNumber)
         {
             return $"Your recent 'I AM ALIVE' Confirmation was successful. Your 'I AM ALIVE' Confirmation number is {verificationNumber}.";
         }
