@@ -1,0 +1,10 @@
+namespace SecuGen.FDxSDKPro.Windows
+{
+    /// <summary>
+    /// Stand-in (see FingerReader).
+    /// </summary>
+    public enum SGFPMDeviceName
+    {
+        DEV_FDU03
+    }
+}

@@ -1,0 +1,10 @@
+namespace SecuGen.SecuBSPPro.Windows
+{
+    /// <summary>
+    /// Stand-in (see FingerReader).
+    /// </summary>
+    public enum FIRPurpose
+    {
+        VERIFY
+    }
+}
