@@ -104,5 +104,61 @@ namespace FenneVia.Data.FENSANEX1Models
             }
         }
 
+        /// <summary>
+        /// The keys that are not named Id or after their class, and the foreign keys that are not
+        /// named after their navigation. The other relationships follow EF Core's conventions.
+        /// </summary>
+        protected override void OnModelCreating(ModelBuilder modelBuilder)
+        {
+            modelBuilder.Entity<AspNetUserLogins>().HasKey(e => new { e.LoginProvider, e.ProviderKey, e.UserId });
+            modelBuilder.Entity<AspNetUserRoles>().HasKey(e => new { e.UserId, e.RoleId });
+            modelBuilder.Entity<PensionerMaturityDates>().HasKey(e => e.RecordId);
+            modelBuilder.Entity<TblBiometrics>().HasKey(e => e.RecordId);
+            modelBuilder.Entity<TblComputationAdjustment>().HasKey(e => e.AdjustmentId);
+            modelBuilder.Entity<TblLkBanknames>().HasKey(e => e.BankId);
+            modelBuilder.Entity<TblLkCadre>().HasKey(e => e.CadreId);
+            modelBuilder.Entity<TblLkCadreTiming>().HasKey(e => e.CadreTimingId);
+            modelBuilder.Entity<TblLkComplaintTypes>().HasKey(e => e.ComplaintTypeId);
+            modelBuilder.Entity<TblLkCspdCadreCategories>().HasKey(e => e.CategoryId);
+            modelBuilder.Entity<TblLkCspdCadreSubcategories>().HasKey(e => e.SubCategoryId);
+            modelBuilder.Entity<TblLkDepartments>().HasKey(e => e.DepartmentId);
+            modelBuilder.Entity<TblLkDocumentType>().HasKey(e => e.DocumentTypeId);
+            modelBuilder.Entity<TblLkFlagtypes>().HasKey(e => e.FlagTypeId);
+            modelBuilder.Entity<TblLkGenders>().HasKey(e => e.GenderId);
+            modelBuilder.Entity<TblLkGradelevels>().HasKey(e => e.GradeLevelId);
+            modelBuilder.Entity<TblLkLocalgovts>().HasKey(e => e.LgaId);
+            modelBuilder.Entity<TblLkPaPdGroups>().HasKey(e => e.GroupId);
+            modelBuilder.Entity<TblLkPaPdSectors>().HasKey(e => e.SectorId);
+            modelBuilder.Entity<TblLkPaPdSubgroups>().HasKey(e => e.SubGroupId);
+            modelBuilder.Entity<TblLkPensionertypes>().HasKey(e => e.PensionerTypeId);
+            modelBuilder.Entity<TblLkRanks>().HasKey(e => e.RankId);
+            modelBuilder.Entity<TblLkRelationships>().HasKey(e => e.RelationshipId);
+            modelBuilder.Entity<TblLkSalarysteps>().HasKey(e => e.SalaryStepId);
+            modelBuilder.Entity<TblLkSalarystructures>().HasKey(e => e.SalaryStructureId);
+            modelBuilder.Entity<TblLkServiceType>().HasKey(e => e.ServiceTypeId);
+            modelBuilder.Entity<TblLkStates>().HasKey(e => e.StateId);
+            modelBuilder.Entity<TblLkTasksStatus>().HasKey(e => e.StatusId);
+            modelBuilder.Entity<TblLkVerificationlocations>().HasKey(e => e.VerificationLocationId);
+            modelBuilder.Entity<TblLkZonesIt>().HasKey(e => e.ZoneId);
+            modelBuilder.Entity<TblLogsPensioners>().HasKey(e => e.LogId);
+            modelBuilder.Entity<TblPensionalCippdTrail>().HasKey(e => e.RecId);
+            modelBuilder.Entity<TblPensionerComputation>().HasKey(e => e.ComputationId);
+            modelBuilder.Entity<TblPensionerContactInfo>().HasKey(e => e.RecordId);
+            modelBuilder.Entity<TblPensionerDocuments>().HasKey(e => e.RecordId);
+            modelBuilder.Entity<TblPensionerIssues>().HasKey(e => e.RecordId);
+            modelBuilder.Entity<TblPensionerProfiles>().HasKey(e => e.RecordId);
+            modelBuilder.Entity<TblPensioners>().HasKey(e => e.PensionerId);
+            modelBuilder.Entity<TblPensionersCippd>().HasKey(e => e.PensionerId);
+            modelBuilder.Entity<TblPreComputationInfo>().HasKey(e => e.RecordId);
+            modelBuilder.Entity<TblTasks>().HasKey(e => e.TaskId);
+            modelBuilder.Entity<TblUsers>().HasKey(e => e.Username);
+            modelBuilder.Entity<WorkSpace>().HasKey(e => e.RecordId);
+
+            // The payment change requests name their direction column AdjustmentDirection.
+            modelBuilder.Entity<TblCippdPr>().HasOne(e => e.AdjustmentDirectionNavigation).WithMany(d => d.TblCippdPr).HasForeignKey(e => e.AdjustmentDirection);
+            modelBuilder.Entity<TblCspdPr>().HasOne(e => e.AdjustmentDirectionNavigation).WithMany(d => d.TblCspdPr).HasForeignKey(e => e.AdjustmentDirection);
+            modelBuilder.Entity<TblPaPdPr>().HasOne(e => e.AdjustmentDirectionNavigation).WithMany(d => d.TblPaPdPr).HasForeignKey(e => e.AdjustmentDirection);
+        }
+
     }
 }
