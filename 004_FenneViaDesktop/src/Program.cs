@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
 using FenneVia.Desktop.Shared;
 using Serilog;
 using Serilog.Events;
@@ -44,7 +45,6 @@ namespace FenneVia.Desktop
         static void Main()
         {
             // These calls must run before the first form is created.
-            Application.SetHighDpiMode(HighDpiMode.SystemAware);
             Application.EnableVisualStyles();
 
             Application.SetCompatibleTextRenderingDefault(false);
@@ -82,7 +82,7 @@ namespace FenneVia.Desktop
         {
             string MyIP = "";
 
-            System.Net.WebRequest req = System.Net.WebRequest.Create("http://checkip.dyndns.org/");
+            System.Net.WebRequest req = System.Net.WebRequest.Create(Properties.Settings.Default.IPCHECK_URL);
             // Network errors here are not caught and reach the caller.
             using (System.Net.WebResponse resp = req.GetResponse())
                 using (StreamReader sr = new StreamReader(resp.GetResponseStream()))

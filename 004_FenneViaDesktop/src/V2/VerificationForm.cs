@@ -1,7 +1,6 @@
 using Microsoft.Extensions.Logging;
 using FenneVia.Core.Models.DTOs;
 using FenneVia.Desktop.Controllers;
-using FenneVia.Desktop.Helpers;
 using FenneVia.Desktop.Shared;
 using SecuGen.SecuBSPPro.Windows;
 using System;
@@ -124,7 +123,7 @@ namespace FenneVia.Desktop.V2
             contactEmail = string.IsNullOrWhiteSpace(contactEmail) ? "" : contactEmail;
             // The prefix before the first "_" of the pensioner id picks the template format; a
             // prefix of "a" in either case selects ISO19794, and a null id skips this.
-            var whichDB = Params.PensionerId?.Split("_")[0];
+            var whichDB = Params.PensionerId?.Split('_')[0];
             if (whichDB?.ToLower() == "a")
             {
                 FIRFormat eformat = FIRFormat.ISO19794;
@@ -274,7 +273,6 @@ namespace FenneVia.Desktop.V2
             verificationEmailTextBox.Font = new Font("Gill Sans MT", 10.8f, FontStyle.Regular, GraphicsUnit.Point);
             verificationEmailTextBox.Location = new Point(138, 188);
             verificationEmailTextBox.Name = "verificationEmailTextBox";
-            verificationEmailTextBox.PlaceholderText = "Email Address";
             verificationEmailTextBox.Size = new Size(227, 28);
             verificationEmailTextBox.TabIndex = 43;
             // 
