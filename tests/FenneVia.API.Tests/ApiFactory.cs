@@ -55,6 +55,12 @@ namespace FenneVia.API.Tests
 
     public IPensionerRepo Pensioners(IServiceProvider s) => s.GetRequiredService<IPensionerRepo>();
 
+    protected override void Dispose(bool disposing)
+    {
+      base.Dispose(disposing);
+      File.Delete(DbPath);
+    }
+
     public static int FreePort()
     {
       var listener = new TcpListener(IPAddress.Loopback, 0);
