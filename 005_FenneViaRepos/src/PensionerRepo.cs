@@ -133,9 +133,8 @@ namespace FenneVia.Repos
                                                .OrderByDescending(l => l.DateCreated)
                                                .FirstOrDefault()
                                                ?.DateCreated;
-            // With no log, the start falls back to exactly `expiry` months ago, so the wait counts
-            // as over.
-            var timeSpan = DateTime.Now.Subtract(expiryDate ?? DateTime.Now.AddMonths(-expiry));
+            // With no log, the start falls back to the earliest date, so the wait counts as over.
+            var timeSpan = DateTime.Now.Subtract(expiryDate ?? DateTime.MinValue);
             // Months are taken as 30 days. For example, 3 gives 3 * 30 * 24 = 2160 hours.
             if (timeSpan.TotalHours < GetVerificationExpiryDuration() * 30 * 24)
             {

@@ -43,6 +43,11 @@ namespace FenneVia.Repos.Tests
       db.VPensionerVerificationLogs.Add(new VPensionerVerificationLog { VPensionerId = "old", VerificationId = "V0", DateCreated = DateTime.Now.AddDays(-91) });
       db.SaveChanges();
       Assert.True(repo.CanVerify("old"));
+
+      // Images but no log: the wait counts as over on every date.
+      var monthly = new PensionerRepo(db, TestDb.Settings(expiryMonths: 1));
+      repo.AddVPensionerImage("never", new byte[] { 1 });
+      Assert.True(monthly.CanVerify("never"));
     }
 
     [Fact]
