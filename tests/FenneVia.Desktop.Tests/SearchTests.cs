@@ -78,6 +78,8 @@ namespace FenneVia.Desktop.Tests
         Assert.Equal("Obi Ada B", Finger.Control<Label>(search, "pensionerNameLBL").Text);
         Assert.NotNull(Finger.Control<PictureBox>(search, "pensionerImagePictureBox").Image);
         Assert.True(Finger.Control<Button>(search, "continueButton").Visible);
+        var back = Finger.Control<Button>(search, "backButton");
+        Assert.True(new Rectangle(Point.Empty, back.Parent.ClientSize).Contains(back.Bounds), back.Bounds + " outside " + back.Parent.ClientSize);
         Assert.Equal(new[] { "Obi", "Ada", "B", "ada@example.com" }, Params.PensionerPersonalDetails);
         Assert.Equal("FIR|1|0:ab", Params.FingerprintTemplate);
         Assert.Equal("PN1", Params.PensionerNumber);

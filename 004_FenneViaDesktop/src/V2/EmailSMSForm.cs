@@ -242,7 +242,7 @@ namespace FenneVia.Desktop.V2
             // EmailSMSForm
             //
             this.AutoScaleDimensions = new SizeF(8F, 20F);
-            this.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.White;
             this.ClientSize = new Size(341, 132);
             this.Controls.Add(PictureboxLoadingGIF);

@@ -298,7 +298,7 @@ namespace FenneVia.Desktop.V2
 			// SearchPensioner
 			// 
 			AutoScaleDimensions = new System.Drawing.SizeF(8F, 20F);
-			AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			BackColor = System.Drawing.Color.White;
 			BackgroundImage = Properties.Resources.fensanex_logo_bg;
 			BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;

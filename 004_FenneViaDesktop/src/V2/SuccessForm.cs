@@ -124,7 +124,7 @@ namespace FenneVia.Desktop.V2
             // SuccessForm
             // 
             AutoScaleDimensions = new SizeF(8f, 20f);
-            AutoScaleMode = AutoScaleMode.Font;
+            AutoScaleMode = AutoScaleMode.None;
             BackColor = Color.White;
             ClientSize = new Size(468, 230);
             Controls.Add(LabelTitle);

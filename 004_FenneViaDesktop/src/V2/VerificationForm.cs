@@ -367,7 +367,7 @@ namespace FenneVia.Desktop.V2
             // VerificationForm
             // 
             AutoScaleDimensions = new SizeF(8f, 20f);
-            AutoScaleMode = AutoScaleMode.Font;
+            AutoScaleMode = AutoScaleMode.None;
             BackColor = Color.White;
             BackgroundImage = Desktop.Properties.Resources.fensanex_logo_bg;
             BackgroundImageLayout = ImageLayout.Zoom;
