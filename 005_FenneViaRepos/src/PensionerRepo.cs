@@ -127,7 +127,6 @@ namespace FenneVia.Repos
             int created = Db.VPensionerImages.Where(l => l.VPensionerId == id).Count();
             if (created == 0) { return true; }
 
-            int expiry = Convert.ToInt32(configuration["VerificationExpiryDuration"]);
             DateTime? expiryDate = Db.VPensionerVerificationLogs
                                                .Where(l => l.VPensionerId == id)
                                                .OrderByDescending(l => l.DateCreated)
