@@ -266,8 +266,8 @@ namespace FenneVia.Repos
                 {
                     tries.TryCount = tries.TryCount + 1;
                     Db.SaveChanges();
-                    tryCount = tries.TryCount;
                 }
+                tryCount = tries.TryCount;
             }
 
             return vTryCount - tryCount;

@@ -2,6 +2,7 @@ using Microsoft.Extensions.Configuration;
 using FenneVia.Core.Enums;
 using System;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 
@@ -55,7 +56,7 @@ namespace FenneVia.Repos
                 // The relative path "send" is resolved against this base, so a base URL without a
                 // trailing slash loses its last path segment.
                 _client.BaseAddress = new Uri(smsBaseUrl);
-                var responseTask = await _client.GetAsync($"send?user={smsUsername}&pass={smsPassword}&from={smsFrom}&to={phoneNumber}&msg={body}");
+                var responseTask = await _client.GetAsync($"send?user={WebUtility.UrlEncode(smsUsername)}&pass={WebUtility.UrlEncode(smsPassword)}&from={WebUtility.UrlEncode(smsFrom)}&to={WebUtility.UrlEncode(phoneNumber)}&msg={WebUtility.UrlEncode(body)}");
                 // A non-success status yields a fixed marker string instead of an exception, so
                 // callers get text either way.
                 if (!responseTask.IsSuccessStatusCode)

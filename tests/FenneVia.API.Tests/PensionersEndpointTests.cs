@@ -134,15 +134,15 @@ namespace FenneVia.API.Tests
         var client = api.CreateClient();
         api.Use(s => { api.Pensioners(s).AddVPensionerVerificationLog("a_1", "V0777", 30, "ip", "DESKTOP", "FINGERPRINT"); return 0; });
 
-        var answer = await Json(await client.GetAsync("pensioners/smsnotify?id=a_1&phonenumber=08012345678"));
+        var answer = await Json(await client.GetAsync("pensioners/smsnotify?id=a_1&phonenumber=%2B2348012345678"));
         var none = await client.GetAsync("pensioners/smsnotify?id=a_2&phonenumber=08012345678");
 
         Assert.True(answer.GetProperty("isSuccess").GetBoolean());
         string query = WebUtility.UrlDecode(Assert.Single(gateway.Queries));
         Assert.StartsWith("/send?user=", query);
-        Assert.Contains("to=08012345678", query);
+        Assert.Contains("to=+2348012345678", query);
         Assert.Contains("Confirmation number is V0777.", query);
-        Assert.Equal("ACCEPTED 08012345678", api.Use(s => api.Pensioners(s).GetRecentVPensionerVerificationLog("a_1").SMSResponse));
+        Assert.Equal("ACCEPTED +2348012345678", api.Use(s => api.Pensioners(s).GetRecentVPensionerVerificationLog("a_1").SMSResponse));
         Assert.False(none.IsSuccessStatusCode);
       }
     }

@@ -75,6 +75,7 @@ namespace FenneVia.Repos.Tests
       Assert.False(repo.IsPensionerVerificationTryLocked("v1"));
       Assert.Equal(0, repo.LogPensionerVerificationTry("v1"));
       Assert.True(repo.IsPensionerVerificationTryLocked("v1"));
+      Assert.Equal(0, repo.LogPensionerVerificationTry("v1"));
       Assert.False(repo.IsPensionerVerificationTryLocked("v2"));
     }
 
