@@ -169,17 +169,22 @@ namespace FDxToSecuBSP
 
 			// Capture Image
 			iError = fpm.GetImageEx(ImageBuffer, 5000, FDxPicBox.Handle.ToInt32(), 50);
+			fpm.CloseDevice();
 
 			//Create FDx template
 			iError = fpm.CreateTemplate(ImageBuffer, m_TestMin);
 			// Only a successful template enables conversion and verification; on failure the
-			// status line and buttons keep their earlier state.
+			// buttons keep their earlier state.
 			if (iError == (Int32)SGFPMError.ERROR_NONE)
 			{
 				// Enable conversion and verification
 				FdxToFIRBtn.Enabled = true;
 				VerifyBtn.Enabled = true;
 				StatusBar.Text = "Get Minutiae Data Success";
+			}
+			else
+			{
+				StatusBar.Text = "Get Minutiae Data Failed";
 			}
 												 
 		}

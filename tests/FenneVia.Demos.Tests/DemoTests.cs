@@ -37,6 +37,7 @@ namespace FenneVia.Demos.Tests
         Finger.Click(form, "Form1_Load");
         Finger.Click(form, "GetMinDataBtn_Click");
 
+        Assert.Equal("Get Minutiae Data Failed", Status(form));
         Assert.False(Finger.Control<Button>(form, "FdxToFIRBtn").Enabled);
         Assert.False(Finger.Control<Button>(form, "VerifyBtn").Enabled);
         Finger.Click(form, "FdxToFIRBtn_Click");

@@ -16,6 +16,11 @@ namespace SecuGen.FDxSDKPro.Windows
             return (int)SGFPMError.ERROR_NONE;
         }
 
+        public int CloseDevice()
+        {
+            return (int)SGFPMError.ERROR_NONE;
+        }
+
         public int GetDeviceInfo(SGFPMDeviceInfoParam deviceInfo)
         {
             deviceInfo.ImageWidth = 200;
