@@ -44,6 +44,11 @@ namespace FDxToSecuBSP
 				{
 					components.Dispose();
 				}
+				// The reader that Form1_Load opened.
+				if (m_SecuBSP != null)
+				{
+					m_SecuBSP.CloseDevice();
+				}
 			}
 			base.Dispose( disposing );
 		}

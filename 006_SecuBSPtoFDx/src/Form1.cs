@@ -63,6 +63,11 @@ namespace SecuBSPtoFDx
 				{
 					components.Dispose();
 				}
+				// The reader that Form1_Load opened.
+				if (m_SecuBSP != null)
+				{
+					m_SecuBSP.CloseDevice();
+				}
 			}
 			base.Dispose( disposing );
 		}
@@ -503,15 +508,17 @@ namespace SecuBSPtoFDx
 
 				// Retrieve and display fingerprint image				
 				fpm.GetImageEx(fpImageBuffer, 5000, (int)FDxPicBox.Handle, 50); //Get fingerprint Image and Display it in the FDxPicBox
+				fpm.CloseDevice();
 
 				// Create and extract template data to byte array
 				fpm.CreateTemplate(fpImageBuffer, minBuffer1);
 
-                // Two samples per finger: match against both samples
+                // Two samples per finger: the finger matches when either sample matches
                 if (m_FIRMinutiaeData.SamplesPerFinger == 2)
                 {
                     fpm.MatchTemplate(m_FIRMinutiaeData.MinutiaeData[selSamp].Sample1, minBuffer1, m_secuLevel, ref MatchStatus);
-                    fpm.MatchTemplate(m_FIRMinutiaeData.MinutiaeData[selSamp].Sample2, minBuffer1, m_secuLevel, ref MatchStatus);
+                    if (!MatchStatus)
+                        fpm.MatchTemplate(m_FIRMinutiaeData.MinutiaeData[selSamp].Sample2, minBuffer1, m_secuLevel, ref MatchStatus);
                 }
                 // One sample per finger
                 else

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -67,6 +68,12 @@ namespace FenneVia.Demos.Tests
         Finger.On(b);
         Finger.Click(form, "VerifyBtn_Click");
         Assert.Equal("Not Matched", Status(form));
+
+        // A record whose first sample is the finger on the reader and whose second is not.
+        form.GetType().GetField("m_TestFIR", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, $"FIR|2|0:{Finger.Hash(b)},{Finger.Hash(a)}");
+        Finger.Click(form, "ExportFIRBtn_Click");
+        Finger.Click(form, "VerifyBtn_Click");
+        Assert.Equal("Matched", Status(form));
       }
     }
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 using Xunit;
 
@@ -18,6 +19,12 @@ namespace FenneVia.Demos.Tests
       string path = Path.Combine(Path.GetTempPath(), $"{name}-{Guid.NewGuid():N}.bin");
       File.WriteAllBytes(path, Guid.NewGuid().ToByteArray());
       return path;
+    }
+
+    public static string Hash(string path)
+    {
+      using (var sha256 = SHA256.Create())
+        return BitConverter.ToString(sha256.ComputeHash(File.ReadAllBytes(path))).Replace("-", "").ToLowerInvariant();
     }
 
     public static void On(string path)
