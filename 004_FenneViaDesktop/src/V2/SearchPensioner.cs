@@ -157,6 +157,13 @@ namespace FenneVia.Desktop.V2
                                 return;
                             }
                         }
+                        else
+                        {
+                            this.searchLoadingLabelText1.Hide();
+                            this.loadingGIFPicturebox1.Hide();
+                            MessageBox.Show("Could not Search Pensioner Number at this time. Try again later!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
                     }
                     else
                     {
@@ -247,6 +254,9 @@ namespace FenneVia.Desktop.V2
                             var pensionerData = JsonConvert.DeserializeObject<PensionerDTO>(searchResult.Data.ToString());
                             if (pensionerData == null)
                             {
+                                this.searchLoadingLabelText2.Hide();
+                                this.loadingGIFPicturebox2.Hide();
+                                MessageBox.Show("Application ran into an error while trying to Search Pensioner!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
                             }
 
@@ -321,10 +331,8 @@ namespace FenneVia.Desktop.V2
         /// </summary>
         private static Image ToImage(byte[] array)
         {
-            using (var ms = new MemoryStream(array))
-            {
-                return Image.FromStream(ms);
-            }
+            // The image reads from its stream for as long as it lives, so the stream stays open.
+            return Image.FromStream(new MemoryStream(array));
         }
     }
 }

@@ -63,10 +63,8 @@ namespace FenneVia.Desktop.V2
 
         private static Image ToImage(byte[] array)
         {
-            using (var ms = new MemoryStream(array))
-            {
-                return Image.FromStream(ms);
-            }
+            // The image reads from its stream for as long as it lives, so the stream stays open.
+            return Image.FromStream(new MemoryStream(array));
         }
 
         private void InitializeFingerprintDevice()
@@ -139,6 +137,8 @@ namespace FenneVia.Desktop.V2
 
                 //Show Loading Gif
                 loadingGIFPicturebox1.Visible = true;
+                // No second capture while this one's logs are sent.
+                ToggleButtonsEnableState(false);
 
                 // A null stored template is passed as an empty string, so the match call always
                 // receives a string.
@@ -161,6 +161,7 @@ namespace FenneVia.Desktop.V2
                     MessageBox.Show("Your I AM ALIVE Confirmation using fingerprint was not successful", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     //Hide loading Gif
                     loadingGIFPicturebox1.Visible = false;
+                    ToggleButtonsEnableState(true);
                     return;
                 }
                 if (m_SecuBSP.IsMatched == false)
@@ -179,6 +180,7 @@ namespace FenneVia.Desktop.V2
                     MessageBox.Show("Your I AM ALIVE Confirmation using fingerprint was not successful. The fingerprint provided do not match with your fingerprint already captured in our system", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     //Hide loading Gif
                     loadingGIFPicturebox1.Visible = false;
+                    ToggleButtonsEnableState(true);
                     return;
                 }
 
@@ -234,6 +236,12 @@ namespace FenneVia.Desktop.V2
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            // The reader that InitializeFingerprintDevice opened.
+            if (disposing && m_DeviceOpened)
+            {
+                m_SecuBSP.CloseDevice();
+                m_DeviceOpened = false;
             }
             base.Dispose(disposing);
         }
