@@ -43,9 +43,8 @@ namespace FenneVia.Data
         public DbQuery<VPensionerVerificationLogsTable> VPensionerVerificationLogsTableQuery { get; set; }
         protected override void OnModelCreating(ModelBuilder modelBuilder)
         {
-            // Seed data is compared against the model snapshot when migrations are added.
-            // DateTime.Now gives new values on every build, so each new migration will carry an
-            // update for these two rows.
+            // Seed data is compared against the model snapshot when migrations are added, so the
+            // dates are those that ConvertIdToLong seeded and stay the same on every build.
             modelBuilder.Entity<AppUser>().HasData(
                 new AppUser()
                 {
@@ -54,8 +53,8 @@ namespace FenneVia.Data
                     LastName = "Administrator",
                     UserName = "admin",
                     Password = FENSANEXHelper.GenerateSHA256String("CHANGE_ME_PASSWORD"),
-                    DateCreated = System.DateTime.Now,
-                    DateUpdated=System.DateTime.Now,
+                    DateCreated = new DateTime(2021, 7, 12, 11, 36, 8, 584, DateTimeKind.Local).AddTicks(530),
+                    DateUpdated = new DateTime(2021, 7, 12, 11, 36, 8, 584, DateTimeKind.Local).AddTicks(7515),
                     RoleId=1,
                     IsActive=true
                 },
@@ -66,8 +65,8 @@ namespace FenneVia.Data
                      LastName = "Agent",
                      UserName = "agent",
                      Password = FENSANEXHelper.GenerateSHA256String("CHANGE_ME_PASSWORD"),
-                     DateCreated = System.DateTime.Now,
-                     DateUpdated = System.DateTime.Now,
+                     DateCreated = new DateTime(2021, 7, 12, 11, 36, 8, 584, DateTimeKind.Local).AddTicks(8779),
+                     DateUpdated = new DateTime(2021, 7, 12, 11, 36, 8, 584, DateTimeKind.Local).AddTicks(8785),
                      RoleId = 2,
                      IsActive = true
                  }
