@@ -217,7 +217,10 @@ namespace FenneVia.Desktop.V2
 
                 Params.Firstname = Params.PensionerPersonalDetails[0] + " " + Params.PensionerPersonalDetails[1] + " " + Params.PensionerPersonalDetails[2];
                 Params.VerificationNumber = confirmationNumber;
-                // This form stays hidden while the success dialog is modal.
+                // This form stays hidden while the success dialog is modal, and is not shown
+                // again, so its reader is closed for the next confirmation.
+                m_SecuBSP.CloseDevice();
+                m_DeviceOpened = false;
                 Hide();
                 
                 var successForm = new SuccessForm();
