@@ -29,9 +29,7 @@ namespace FenneVia.Repos
 
         public AppUser GetSingleAppUser(string username, string password)
         {
-            var data = context.AppUsers.FirstOrDefault(x => x.UserName == username && x.Password == password);
-            
-            return data;
+            return context.AppUsers.FirstOrDefault(x => x.UserName == username && x.Password == password);
         }
     }
 }

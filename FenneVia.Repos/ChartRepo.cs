@@ -62,8 +62,7 @@ namespace FenneVia.Repos
 
         public async Task<List<LocationStateCount>> GetLocationStateCount()
         {
-            var res = await _context.LocationStateCountQuery.FromSqlRaw(@"select LocationState, count(*) as StateCount from [EventLogs] group by LocationState").ToListAsync();
-            return res;
+            return await _context.LocationStateCountQuery.FromSqlRaw(@"select LocationState, count(*) as StateCount from [EventLogs] group by LocationState").ToListAsync();
         }
         public async Task<List<LocationStateHitsTable>> GetLocationStateHitsTableData(string state)
         {

@@ -20,7 +20,7 @@ namespace FenneVia.Repos
 
         public Task<List<ReportDTO>> GetFieldReport(int year, int month)
         {
-            var res = _context.FieldVerificationLogs.Where(l => l.DateCreated.Year == year && l.DateCreated.Month == month).Join(_context.PensionersView, l => l.VPensionerId, p => p.Id, (l, p) => new ReportDTO
+            return _context.FieldVerificationLogs.Where(l => l.DateCreated.Year == year && l.DateCreated.Month == month).Join(_context.PensionersView, l => l.VPensionerId, p => p.Id, (l, p) => new ReportDTO
             {
                 Id = l.Id,
                 VPensionerId = l.VPensionerId,
@@ -31,8 +31,6 @@ namespace FenneVia.Repos
                 VerificationId = l.VerificationNumber,
                 VerificationDate = l.DateCreated.ToString("MMM dd, yyyy 'at' hh:mmtt")
             }).ToListAsync();
-
-            return res;
         }
     }
 }

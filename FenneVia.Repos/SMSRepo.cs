@@ -56,16 +56,15 @@ namespace FenneVia.Repos
                 // The relative path "send" is resolved against this base, so a base URL without a
                 // trailing slash loses its last path segment.
                 _client.BaseAddress = new Uri(smsBaseUrl);
-                var responseTask = await _client.GetAsync($"send?user={WebUtility.UrlEncode(smsUsername)}&pass={WebUtility.UrlEncode(smsPassword)}&from={WebUtility.UrlEncode(smsFrom)}&to={WebUtility.UrlEncode(phoneNumber)}&msg={WebUtility.UrlEncode(body)}");
+                var response = await _client.GetAsync($"send?user={WebUtility.UrlEncode(smsUsername)}&pass={WebUtility.UrlEncode(smsPassword)}&from={WebUtility.UrlEncode(smsFrom)}&to={WebUtility.UrlEncode(phoneNumber)}&msg={WebUtility.UrlEncode(body)}");
                 // A non-success status yields a fixed marker string instead of an exception, so
                 // callers get text either way.
-                if (!responseTask.IsSuccessStatusCode)
+                if (!response.IsSuccessStatusCode)
                 {
                     return "SMS PROVIDER DID NOT RETURN OK - SMS NOT SENT";
                 }
                 // On success the provider's reply body is returned as it is, without parsing.
-                var smsResponse = await responseTask.Content.ReadAsStringAsync();
-                return smsResponse;
+                return await response.Content.ReadAsStringAsync();
             }
         }
 

@@ -16,8 +16,7 @@ namespace FenneVia.Repos
             if (string.IsNullOrWhiteSpace(userSession)) return false;
             try
             {
-                AppUser user = new AppUser();
-                user = JsonConvert.DeserializeObject<AppUser>(userSession);
+                AppUser user = JsonConvert.DeserializeObject<AppUser>(userSession);
                 return user.RoleId == (int)role;
             }
             catch (Exception)
