@@ -1,4 +1,5 @@
 using FenneVia.Core;
+using FenneVia.Core.Enums;
 using FenneVia.Core.Models;
 using FenneVia.Core.Models.DTOs;
 using FenneVia.Data;
@@ -25,12 +26,12 @@ namespace FenneVia.Repos
         {
            return new List<ChartsVM> 
                 {
-					new ChartsVM {  Type = "AUTHENTICATION - STEP ONE", FailedHitsCount = GetStepSucessFailureCount("AUTHENTICATION - STEP ONE", false), SucessHitsCount = GetStepSucessFailureCount("AUTHENTICATION - STEP ONE", true)  },
-                    new ChartsVM {  Type = "AUTHENTICATION - STEP TWO", FailedHitsCount = GetStepSucessFailureCount("AUTHENTICATION - STEP TWO", false), SucessHitsCount = GetStepSucessFailureCount("AUTHENTICATION - STEP TWO", true) },
-                    new ChartsVM {  Type = "FACE DETECTION", FailedHitsCount = GetStepSucessFailureCount("FACE DETECTION", false), SucessHitsCount = GetStepSucessFailureCount("FACE DETECTION", true) },
-                    new ChartsVM {  Type = "FACE VERIFICATION", FailedHitsCount = GetStepSucessFailureCount("FACE VERIFICATION", false), SucessHitsCount = GetStepSucessFailureCount("FACE VERIFICATION", true) },
-                    new ChartsVM {  Type = "LIVENESS CHECK", FailedHitsCount = GetStepSucessFailureCount("LIVENESS CHECK", false), SucessHitsCount = GetStepSucessFailureCount("LIVENESS CHECK", true) },
-                    new ChartsVM {  Type = "CONFIRMATION", FailedHitsCount = GetStepSucessFailureCount("CONFIRMATION", false), SucessHitsCount = GetStepSucessFailureCount("CONFIRMATION", true) }
+					new ChartsVM {  Type = VerificationSteps.AUTH_STEP1, FailedHitsCount = GetStepSucessFailureCount(VerificationSteps.AUTH_STEP1, false), SucessHitsCount = GetStepSucessFailureCount(VerificationSteps.AUTH_STEP1, true)  },
+                    new ChartsVM {  Type = VerificationSteps.AUTH_STEP2, FailedHitsCount = GetStepSucessFailureCount(VerificationSteps.AUTH_STEP2, false), SucessHitsCount = GetStepSucessFailureCount(VerificationSteps.AUTH_STEP2, true) },
+                    new ChartsVM {  Type = VerificationSteps.FACE_DETECTION, FailedHitsCount = GetStepSucessFailureCount(VerificationSteps.FACE_DETECTION, false), SucessHitsCount = GetStepSucessFailureCount(VerificationSteps.FACE_DETECTION, true) },
+                    new ChartsVM {  Type = VerificationSteps.FACE_VERIFICATION, FailedHitsCount = GetStepSucessFailureCount(VerificationSteps.FACE_VERIFICATION, false), SucessHitsCount = GetStepSucessFailureCount(VerificationSteps.FACE_VERIFICATION, true) },
+                    new ChartsVM {  Type = VerificationSteps.LIVENESS_CHECK, FailedHitsCount = GetStepSucessFailureCount(VerificationSteps.LIVENESS_CHECK, false), SucessHitsCount = GetStepSucessFailureCount(VerificationSteps.LIVENESS_CHECK, true) },
+                    new ChartsVM {  Type = VerificationSteps.CONFITMATION, FailedHitsCount = GetStepSucessFailureCount(VerificationSteps.CONFITMATION, false), SucessHitsCount = GetStepSucessFailureCount(VerificationSteps.CONFITMATION, true) }
 
 				};
         }
@@ -46,12 +47,12 @@ namespace FenneVia.Repos
         public VerificationHitsDTO GetVerificationHitsData()
         {
             var bo = new VerificationHitsDTO();
-            bo.ConfirmationCount = _context.EventLogs.Where(x => x.Type.Equals("CONFIRMATION")).Count();
-            bo.DetectionCount = _context.EventLogs.Where(x => x.Type.Equals("FACE DETECTION")).Count();
-            bo.LivenessCheckCount = _context.EventLogs.Where(x => x.Type.Equals("LIVENESS CHECK")).Count();
-            bo.SearchStep1Count = _context.EventLogs.Where(x => x.Type.Equals("AUTHENTICATION - STEP ONE")).Count();
-            bo.SearchStep2Count = _context.EventLogs.Where(x => x.Type.Equals("AUTHENTICATION - STEP TWO")).Count();
-            bo.VerificationCount = _context.EventLogs.Where(x => x.Type.Equals("FACE VERIFICATION")).Count();
+            bo.ConfirmationCount = _context.EventLogs.Where(x => x.Type.Equals(VerificationSteps.CONFITMATION)).Count();
+            bo.DetectionCount = _context.EventLogs.Where(x => x.Type.Equals(VerificationSteps.FACE_DETECTION)).Count();
+            bo.LivenessCheckCount = _context.EventLogs.Where(x => x.Type.Equals(VerificationSteps.LIVENESS_CHECK)).Count();
+            bo.SearchStep1Count = _context.EventLogs.Where(x => x.Type.Equals(VerificationSteps.AUTH_STEP1)).Count();
+            bo.SearchStep2Count = _context.EventLogs.Where(x => x.Type.Equals(VerificationSteps.AUTH_STEP2)).Count();
+            bo.VerificationCount = _context.EventLogs.Where(x => x.Type.Equals(VerificationSteps.FACE_VERIFICATION)).Count();
             return bo;
         }
         
