@@ -8,5 +8,5 @@ mkdir -p run
 python3 stubs/sms-gateway/sms_gateway.py 127.0.0.1 5055 run/sms-messages.jsonl &
 /usr/bin/python3 -u -m aiosmtpd -n -l 127.0.0.1:2525 >> run/mail.log 2>&1 &
 trap 'kill $(jobs -p) 2>/dev/null' EXIT
-dotnet run --project 007_FenneViaAPI -- --urls http://127.0.0.1:5000 \
+dotnet run --project FenneVia.API -- --urls http://127.0.0.1:5000 \
   --DatabaseProvider Sqlite --ConnectionStrings:DefaultConnection "Data Source=$PWD/run/fennevia.db"
