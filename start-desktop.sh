@@ -4,7 +4,7 @@
 # finger on the reader is the file FINGER_FILE names (default run/finger.bin).
 set -euo pipefail
 cd "$(dirname "$0")"
-dotnet build 004_FenneViaDesktop >/dev/null
+dotnet build FenneVia.Desktop >/dev/null
 mkdir -p run/desktop/Settings
 python3 stubs/ip-check/ip_check.py 127.0.0.1 5056 &
 trap 'kill $(jobs -p) 2>/dev/null' EXIT
@@ -17,4 +17,4 @@ trap 'kill $(jobs -p) 2>/dev/null' EXIT
 XML
 export FINGER_FILE=${FINGER_FILE:-$PWD/run/finger.bin} MONO_IOMAP=all
 cd run/desktop
-mono ../../004_FenneViaDesktop/bin/Debug/net48/FenneVia.Desktop.exe
+mono ../../FenneVia.Desktop/bin/Debug/net48/FenneVia.Desktop.exe
