@@ -136,15 +136,15 @@ namespace FenneVia.Desktop.V2
 
                 // Concatenating false yields "isHtml=False". The body is just "{}" because all
                 // inputs travel in the query string.
-                var responseTask = await _client.PostAsync("pensioners/notify?id=" + id + "&email=" + Uri.EscapeDataString(email) + "&isHtml=" + false, data);
+                var response = await _client.PostAsync("pensioners/notify?id=" + id + "&email=" + Uri.EscapeDataString(email) + "&isHtml=" + false, data);
 
                 // Only the status code decides success; the response body is not checked.
-                if ( !responseTask.IsSuccessStatusCode )
+                if ( !response.IsSuccessStatusCode )
                 {
                     return false;
                 }
 
-                string responseJson = await responseTask.Content.ReadAsStringAsync();
+                string responseJson = await response.Content.ReadAsStringAsync();
 
                 return true;
             }
@@ -164,14 +164,14 @@ namespace FenneVia.Desktop.V2
                 _client.BaseAddress = new Uri(baseUrl);
                 _client.DefaultRequestHeaders.Add("apikey", apikey);
 
-                var responseTask = await _client.GetAsync("pensioners/smsnotify?id=" + id + "&phonenumber=" + Uri.EscapeDataString(phoneNumber));
+                var response = await _client.GetAsync("pensioners/smsnotify?id=" + id + "&phonenumber=" + Uri.EscapeDataString(phoneNumber));
 
-                if ( !responseTask.IsSuccessStatusCode )
+                if ( !response.IsSuccessStatusCode )
                 {
                     return false;
                 }
 
-                string responseJson = await responseTask.Content.ReadAsStringAsync();
+                string responseJson = await response.Content.ReadAsStringAsync();
 
                 return true;
             }

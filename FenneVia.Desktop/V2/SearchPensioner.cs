@@ -122,11 +122,11 @@ namespace FenneVia.Desktop.V2
                     _client.BaseAddress = new Uri(baseUrl);
                     _client.DefaultRequestHeaders.Add("apikey", apikey);
 
-                    var responseTask = await _client.GetAsync($"pensioners/CheckPensionerNumber?pensionerNumber={this.pensionerNumber}&ip={ip}&isMobile=false&isFacial=false");
-                    if (responseTask.IsSuccessStatusCode)
+                    var response = await _client.GetAsync($"pensioners/CheckPensionerNumber?pensionerNumber={this.pensionerNumber}&ip={ip}&isMobile=false&isFacial=false");
+                    if (response.IsSuccessStatusCode)
                     {
-                        var readTask = await responseTask.Content.ReadAsStringAsync();
-                        var searchResult = JsonConvert.DeserializeObject<Success>(readTask);
+                        var responseJson = await response.Content.ReadAsStringAsync();
+                        var searchResult = JsonConvert.DeserializeObject<Success>(responseJson);
                         if (searchResult.IsSuccess)
                         {
                             // Data must deserialize to a boxed bool; any other JSON value throws
@@ -241,11 +241,11 @@ namespace FenneVia.Desktop.V2
                     _client.DefaultRequestHeaders.Add("apikey", apikey);
 
                     // Relies on pensionerNumber set by a successful step 1.
-                    var responseTask = await _client.GetAsync($"pensioners?pensionerNumber={this.pensionerNumber}&search={accnoBvn}&ip={ip}&isMobile=false&isFacial=false");
-                    if (responseTask.IsSuccessStatusCode)
+                    var response = await _client.GetAsync($"pensioners?pensionerNumber={this.pensionerNumber}&search={accnoBvn}&ip={ip}&isMobile=false&isFacial=false");
+                    if (response.IsSuccessStatusCode)
                     {
-                        var readTask = await responseTask.Content.ReadAsStringAsync();
-                        var searchResult = JsonConvert.DeserializeObject<Success>(readTask);
+                        var responseJson = await response.Content.ReadAsStringAsync();
+                        var searchResult = JsonConvert.DeserializeObject<Success>(responseJson);
                         if (searchResult.IsSuccess)
                         {
                             // Data is turned back into JSON text and read a second time as
@@ -286,9 +286,9 @@ namespace FenneVia.Desktop.V2
                                     pensionerData.MiddleName ?? "",
                                     pensionerData.EmailAddress ?? ""
                                 };
-                            Params.PhotoImage = pensionerData.Base64Image ?? null;
-                            Params.FingerprintTemplate = pensionerData.FingerprintTemplate ?? null;
-                            Params.PensionerNumber = pensionerData.PensionerNumber ?? null;
+                            Params.PhotoImage = pensionerData.Base64Image;
+                            Params.FingerprintTemplate = pensionerData.FingerprintTemplate;
+                            Params.PensionerNumber = pensionerData.PensionerNumber;
                         }
                         else
                         {
@@ -300,10 +300,10 @@ namespace FenneVia.Desktop.V2
                     }
                     else
                     {
-                        var errorReadTask = await responseTask.Content.ReadAsStringAsync();
+                        var errorJson = await response.Content.ReadAsStringAsync();
                         // A body that is not JSON of this shape leaves errorResult null, and
                         // reading errorMessage then throws into the catch block.
-                        var errorResult = JsonConvert.DeserializeObject<ErrorDTO>(errorReadTask);
+                        var errorResult = JsonConvert.DeserializeObject<ErrorDTO>(errorJson);
 
                         this.searchLoadingLabelText2.Hide();
                         this.loadingGIFPicturebox2.Hide();
