@@ -1,4 +1,5 @@
 using Microsoft.Extensions.Logging;
+using FenneVia.Core.Enums;
 using FenneVia.Core.Models.DTOs;
 using FenneVia.Desktop.Controllers;
 using FenneVia.Desktop.Shared;
@@ -124,8 +125,7 @@ namespace FenneVia.Desktop.V2
             var whichDB = Params.PensionerId?.Split('_')[0];
             if (whichDB?.ToLower() == "a")
             {
-                FIRFormat eformat = FIRFormat.ISO19794;
-                m_SecuBSP.SetFIRFormat(eformat);
+                m_SecuBSP.SetFIRFormat(FIRFormat.ISO19794);
             }
 
             // A failed capture is only reported to the user; unlike the matching outcomes, it
@@ -149,11 +149,11 @@ namespace FenneVia.Desktop.V2
                 {
                     await _syncController.SyncEventLog(new EventLogDTO
                     {
-                        DeviceUsed = "DESKTOP",
+                        DeviceUsed = DeviceUsed.DESKTOP,
                         ErrorMessage = "Fingerprint matching failed | " + result,
-                        EventType = "FINGERPRINT MATCHING",
+                        EventType = VerificationSteps.FINGERPRINT_MATCH,
                         IsSuccess = false,
-                        Medium = "FINGERPRINT",
+                        Medium = Medium.FINGERPRINT,
                         PensionerNumber = Params.PensionerNumber,
                         VPensionerId = Params.PensionerId,
                         IP = CheckInternet.GetLocalIPAddress()
@@ -168,11 +168,11 @@ namespace FenneVia.Desktop.V2
                 {
                     await _syncController.SyncEventLog(new EventLogDTO
                     {
-                        DeviceUsed = "DESKTOP",
+                        DeviceUsed = DeviceUsed.DESKTOP,
                         ErrorMessage = "Fingerprint does not match",
-                        EventType = "FINGERPRINT MATCHING",
+                        EventType = VerificationSteps.FINGERPRINT_MATCH,
                         IsSuccess = false,
-                        Medium = "FINGERPRINT",
+                        Medium = Medium.FINGERPRINT,
                         PensionerNumber = Params.PensionerNumber,
                         VPensionerId = Params.PensionerId,
                         IP = CheckInternet.GetLocalIPAddress()
@@ -187,11 +187,11 @@ namespace FenneVia.Desktop.V2
                 // The success event is logged before the confirmation record is written.
                 await _syncController.SyncEventLog(new EventLogDTO
                 {
-                    DeviceUsed = "DESKTOP",
+                    DeviceUsed = DeviceUsed.DESKTOP,
                     ErrorMessage = "Fingerprint matched. Confirmation successful",
-                    EventType = "CONFIRMATION",
+                    EventType = VerificationSteps.CONFITMATION,
                     IsSuccess = true,
-                    Medium = "FINGERPRINT",
+                    Medium = Medium.FINGERPRINT,
                     PensionerNumber = Params.PensionerNumber,
                     VPensionerId = Params.PensionerId,
                     IP = CheckInternet.GetLocalIPAddress()
@@ -203,10 +203,10 @@ namespace FenneVia.Desktop.V2
                 // 95.
                 await _syncController.SyncConfirmationLog(new ConfirmationLogDTO
                 {
-                    DeviceUsed = "DESKTOP",
+                    DeviceUsed = DeviceUsed.DESKTOP,
                     Duration = (int)(DateTime.Now - Params.StartTime).TotalSeconds,
                     IP = CheckInternet.GetLocalIPAddress(),
-                    Medium = "FINGERPRINT",
+                    Medium = Medium.FINGERPRINT,
                     VerificationId = confirmationNumber,
                     VPensionerId = Params.PensionerId,
                     EmailAddress = contactEmail
