@@ -16,7 +16,7 @@ namespace FenneVia.Desktop.Shared
         public static byte[] PhotoImage { get; set; }
         public static string FingerprintTemplate { get; set; }
         public static string PensionerNumber { get; set; }
-        public static string Firstname { get; set; }
+        public static string PensionerName { get; set; }
         public static string VerificationNumber { get; set; }
         /// <summary>
         /// Name of the success screen's button that was clicked: ButtonSendSMS or ButtonSendEmail.

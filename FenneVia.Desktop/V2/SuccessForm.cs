@@ -25,7 +25,7 @@ namespace FenneVia.Desktop.V2
 
         private void SuccessForm_Load(object sender, EventArgs e)
         {
-            LabelName.Text = Params.Firstname;
+            LabelName.Text = Params.PensionerName;
             LabelVerificationNumber.Text = "Confirmation number: " + Params.VerificationNumber;
         }
 

@@ -215,7 +215,7 @@ namespace FenneVia.Desktop.V2
                 //Hide loading Gif
                 loadingGIFPicturebox1.Visible = false;
 
-                Params.Firstname = Params.PensionerPersonalDetails[0] + " " + Params.PensionerPersonalDetails[1] + " " + Params.PensionerPersonalDetails[2];
+                Params.PensionerName = Params.PensionerPersonalDetails[0] + " " + Params.PensionerPersonalDetails[1] + " " + Params.PensionerPersonalDetails[2];
                 Params.VerificationNumber = confirmationNumber;
                 // This form stays hidden while the success dialog is modal, and is not shown
                 // again, so its reader is closed for the next confirmation.

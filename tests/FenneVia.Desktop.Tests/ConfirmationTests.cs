@@ -51,7 +51,7 @@ namespace FenneVia.Desktop.Tests
         Assert.Contains($"\"VerificationId\":\"{Params.VerificationNumber}\"", requests[1].Body);
         Assert.Contains("\"EmailAddress\":\"ada@example.com\"", requests[1].Body);
         Assert.StartsWith("V0", Params.VerificationNumber);
-        Assert.Equal("Obi Ada B", Params.Firstname);
+        Assert.Equal("Obi Ada B", Params.PensionerName);
         Assert.Contains("sync/confirmationlog answered 200", File.ReadAllText(Directory.GetFiles("logs").Single()));
       }
     }
@@ -76,7 +76,7 @@ namespace FenneVia.Desktop.Tests
     [Fact]
     public void SuccessScreenShowsTheNumberAndOpensTheChosenSender()
     {
-      Params.Firstname = "Obi Ada B";
+      Params.PensionerName = "Obi Ada B";
       Params.VerificationNumber = "V0123";
       using (var ui = new Ui())
       {
