@@ -438,7 +438,7 @@ namespace SecuBSPtoFDx
 					// FingerPos is used directly as an index into m_RadioButton, so the array
 					// order set in Form1_Load must follow the FingerPos numbering. A position
 					// above 10 would throw IndexOutOfRangeException.
-					byte fingPos = (byte)(int)(m_FIRMinutiaeData.MinutiaeData[i].FingerPos);
+					byte fingPos = (byte)m_FIRMinutiaeData.MinutiaeData[i].FingerPos;
 					m_RadioButton[fingPos].Enabled = true;
 				}
 			}
@@ -468,7 +468,7 @@ namespace SecuBSPtoFDx
             // Retreive which finger that the user has selected
 			for (int i = 0; i < m_FIRMinutiaeData.NumOfFingers; i++)
 			{
-				byte fingPos = (byte)(int)(m_FIRMinutiaeData.MinutiaeData[i].FingerPos);
+				byte fingPos = (byte)m_FIRMinutiaeData.MinutiaeData[i].FingerPos;
 			
 				// Only one button in the group box can be checked. The first match gives the
 				// MinutiaeData index, not the finger position.
